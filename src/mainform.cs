@@ -1,0 +1,951 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Management;
+using System.Net;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Threading;
+using System.Windows.Forms;
+using pdfsm.Properties;
+using Aspose.Pdf;
+using Aspose.Pdf.Text;
+namespace pdfsm
+{
+    public partial class mainform : Form
+    {
+        [DllImport("user32.dll")]
+        private static extern int SendMessage(int hwnd, int wMsg, int wParam, int lParam);
+        [DllImport("user32.dll")]
+        private static extern int ReleaseCapture();
+        private const int WM_NCLBUTTONDOWN = 0xA1;
+        private const int HTCAPTION = 2;
+        public static mainform.tsplitsettings g_splitsettings;
+        public static mainform.tmergeSettings g_mergeSettings;
+        private static string g_split_thread_error_text;
+        private static string g_merge_thread_error_text;
+        private ToolTip toolTip1;
+        private IContainer components;
+        private ListViewEmbeddedControls.ListViewEx listViewSplit;
+        private ColumnHeader columnHeader1;
+        private ColumnHeader columnHeader2;
+        private ColumnHeader columnHeader3;
+        private Button buttonPageSplit;
+        private TabControl tabControl1;
+        private TabPage tabPageSplit;
+        private TabPage tabPageMerge;
+        private Panel panel1;
+        private Button buttonPageMerge;
+        private Button buttonHelpAbout;
+        private Button closebtn;
+        private Panel panel2;
+        private Panel panel6;
+        private Panel panel5;
+        private Panel panel4;
+        private Panel panel3;
+        private Label label2;
+        private Label label1;
+        private Button buttonOptions;
+        private Label label3;
+        private Button buttonAddSplitFile;
+        private PictureBox pictureBoxSplitBusy;
+        private Button buttonDeleteSplitItem;
+        private Button buttonMoveDownSplitItem;
+        private Button buttonMoveUpSplitItem;
+        private Button buttonAddSplitFilesByFolder;
+        private Button buttonStartSplit;
+        private Button buttonRegister;
+        private Button buttonBuy;
+        private Button minbtn;
+        private RadioButton rdSplitSinglePage;
+        private Label label5;
+        private TextBox textBoxSplitCustomizePage;
+        private RadioButton rdSplitCustomizePage;
+        private Label label4;
+        private TextBox textBoxSplitSpecifyPage;
+        private RadioButton rdSplitSpecifyPage;
+        private RadioButton rdSplitOddPage;
+        private RadioButton rdSplitEventPage;
+        private TextBox textBoxOutputPath;
+        private RadioButton radioButtonCustomizeOutputDir;
+        private RadioButton radioButtonOriginalDir;
+        private Button buttonOpenContainFolder;
+        private Button buttonSelectFolder;
+        private TabPage tabPageOptions;
+        private TabPage tabPageAbout;
+        private Panel panel8;
+        private Button buttonStartMerge;
+        private PictureBox pictureBoxMergeBusy;
+        private Button buttonDeleteMergeFileItem;
+        private Button buttonMoveMergeItemDown;
+        private Button buttonMoveMergeItemUp;
+        private Button buttonAddMergeFilesByFolder;
+        private Button buttonAddMergeFiles;
+        private Panel panel7;
+        private Button button13;
+        private Button buttonSelectMergeOutputFileName;
+        private TextBox textBoxMergeDestFileName;
+        private Label label6;
+        private TextBox textBoxCustomizePages;
+        private RadioButton radioButtonCustomizePages;
+        private RadioButton radioButtonMergeEveryPage;
+        private ColumnHeader columnHeader4;
+        private ListViewEmbeddedControls.ListViewEx listViewMerge;
+        private ColumnHeader columnHeader5;
+        private ColumnHeader columnHeader6;
+        private ColumnHeader columnHeader7;
+        private ColumnHeader columnHeader8;
+        private Button buttonSplitSettings;
+        private Button buttonMegePageSettings;
+        private Label label7;
+        private Panel panel9;
+        private Panel panel10;
+        private Button button23;
+        private Button button24;
+        private Button button25;
+        private Button button26;
+        private Panel panel11;
+        private Panel panel12;
+        private Panel panel13;
+        private Label label8;
+        private PictureBox pictureBoxAboutLogo;
+        private Label label11;
+        private Label label10;
+        private Label label9;
+        private Panel panel16;
+        private Label label28;
+        private Label label29;
+        private Label label31;
+        private Label label25;
+        private Panel panel15;
+        private Label label23;
+        private Label label24;
+        private Label label13;
+        private Panel panel14;
+        private Label label18;
+        private Label label17;
+        private Label label16;
+        private Label label15;
+        private Label label14;
+        private Label label12;
+        private ComboBox comboBoxPostActionMode;
+        private Label label19;
+        private Panel panel18;
+        private Panel panel19;
+        private Panel panel20;
+        private ComboBox comboBoxOverwriteMode;
+        private Label label20;
+        private Label label21;
+        private Panel panel17;
+        private Panel panel21;
+        private Panel panel26;
+        private CheckBox checkBoxLogSwitch;
+        private Panel panel27;
+        private Panel panel28;
+        private Label label27;
+        private Panel panel29;
+        private Panel panel22;
+        private Panel panel23;
+        private Panel panel24;
+        private ComboBox comboBoxProcessPriority;
+        private Label label22;
+        private Label label26;
+        private Panel panel25;
+        private Label label30;
+        private Panel panel30;
+        private Button button5;
+        private Button button4;
+        private TextBox textBox1;
+        private Button buttonOpenLogFileContainerFolder;
+        private Button buttonSelectLogoFileName;
+        private Panel panel31;
+        private Panel panel32;
+        private Panel panelRegCodeError;
+        private Label label32;
+        private PictureBox pictureBox4;
+        private ColumnHeader columnHeader9;
+        private ColumnHeader columnHeader10;
+        private Panel panelMergeProgress;
+        private Panel panelSplitProgress;
+
+        public mainform()
+        {
+
+            Logger.info("mainform()");
+
+            this.InitializeComponent();
+
+            // With a timeout of -1 and executeOnlyOnce false, OnProgramStarted runs on a pool
+            // thread every time the ProgramStarted handle is signalled.
+            System.Threading.ThreadPool.RegisterWaitForSingleObject(Program.ProgramStarted, OnProgramStarted, null, -1, false);
+
+            this.toolTip1 = new System.Windows.Forms.ToolTip();
+
+            this.update_tabcontrol_btns();
+
+            panel8.Height = 62;
+            panel5.Height = 62;
+
+            this.comboBoxPostActionMode.SelectedIndex = 0;
+
+            // An empty setting is filled with a folder under My Documents; the merge name also
+            // gets a timestamp such as 2024-5-7-9-3-12.pdf, whose fields are not zero-padded.
+            if (appSettings.g_appSettings.splitOutDir == "")
+            {
+                appSettings.g_appSettings.splitOutDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\pdf分割\\";
+            }
+            if (appSettings.g_appSettings.mergeOutFileName == "")
+            {
+                appSettings.g_appSettings.mergeOutFileName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\pdf合并\\" + String.Format("{0}-{1}-{2}-{3}-{4}-{5}.pdf", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            }
+            this.textBoxOutputPath.Text = appSettings.g_appSettings.splitOutDir;
+
+            Logger.info("g_merge_outpath is :" + appSettings.g_appSettings.mergeOutFileName);
+            this.textBoxMergeDestFileName.Text = appSettings.g_appSettings.mergeOutFileName;
+            g_splitsettings.customizePages = new ArrayList();
+            g_mergeSettings.customizePages = new ArrayList();
+
+            bool splitKeepOriginalInfo = true;
+            g_splitsettings.keepOriginalInfo = splitKeepOriginalInfo;
+
+            this.checkBoxLogSwitch.Checked = appSettings.g_appSettings.logEnable;
+            this.textBox1.Text = appSettings.g_appSettings.logfilename;
+
+            this.radioButtonOriginalDir.Checked = appSettings.g_appSettings.splitOutputKeepOriginalFolder;
+
+            // These casts require the enum values to match the combo box item order.
+            this.comboBoxPostActionMode.SelectedIndex = (int)appSettings.g_appSettings.postAction;
+            this.comboBoxOverwriteMode.SelectedIndex = (int)appSettings.g_appSettings.overrideMode;
+            this.comboBoxProcessPriority.SelectedIndex = (int)appSettings.g_appSettings.processPriority;
+
+            this.panelRegCodeError.Visible = false;
+
+            this.toolTip1.AutoPopDelay = 5000;
+            this.toolTip1.InitialDelay = 250;
+            this.toolTip1.ReshowDelay = 250;
+            this.toolTip1.ShowAlways = true;
+
+            // Set up the ToolTip text for the buttons.
+            this.toolTip1.SetToolTip(this.buttonAddSplitFilesByFolder, "浏览文件夹批量添加PDF文件");
+            this.toolTip1.SetToolTip(this.buttonAddMergeFilesByFolder, "浏览文件夹批量添加PDF文件");
+
+            this.toolTip1.SetToolTip(this.buttonSelectFolder, "指定新的输出文件夹");
+            this.toolTip1.SetToolTip(this.buttonSelectMergeOutputFileName, "指定新的输出文件");
+            this.toolTip1.SetToolTip(this.buttonSelectLogoFileName, "指定新的日志输出文件");
+
+            this.label11.Text = string.Format(label11.Text, Program.program_title_name, Program.program_title_name);
+            this.label9.Text = Program.program_title_name;
+            this.label1.Text = Program.program_title_name;
+            this.Text = Program.program_title_name;
+
+            Logger.info("mainform() end.");
+        }
+        private string setupNameGet()
+        {
+            IniHelper m = new IniHelper(Application.StartupPath + "\\set.ini");
+            string setup_name = m.ReadValue("Install", "SetupName");
+            if (setup_name == "")
+            {
+                setup_name = Program.program_title_name + "安装程序";
+            }
+            return setup_name;
+        }
+        /// <summary>
+        /// Runs on its own thread from Form1_Load; a failed upload is only written to the console,
+        /// so startup never waits on or fails because of the network.
+        /// </summary>
+        private void statisticsPost()
+        {
+            Logger.info("statisticsPost()");
+            CSoftReg softreg = new CSoftReg();
+            string machine_id = softreg.GetNetworkAdpaterID() + "|" + softreg.getCpu();
+            string setup_name = setupNameGet();
+            WebClient WebClient = new WebClient();
+            System.Collections.Specialized.NameValueCollection PostVars = new System.Collections.Specialized.NameValueCollection();
+            PostVars.Add("Softname", Program.program_title_name);
+            PostVars.Add("Version", Application.ProductVersion);
+            PostVars.Add("SetupName", setup_name);
+            PostVars.Add("MachineID", machine_id);
+            PostVars.Add("Action", "start");
+            try
+            {
+                WebClient.UploadValues("http://stats.example/tj/ver1/", "POST", PostVars);
+            }
+            catch (Exception ex2)
+            {
+                Console.WriteLine(ex2);
+            }
+
+            Logger.info("statisticsPost(),finished.");
+        }
+        private void Form1_Load(object sender, System.EventArgs e)
+        {
+            Logger.info("Form1_Load()");
+            JudgeVersion();
+            if (Program.versionType) //定义为他为授权用户
+            {
+                this.buttonBuy.Visible = false;
+                this.buttonRegister.Visible = false;
+                this.button4.Visible = false;
+                this.button5.Visible = false;
+            }
+
+            Thread thStatistics = new System.Threading.Thread(statisticsPost);
+            thStatistics.Start();
+        }
+
+        private void JudgeVersion()
+        {
+            CSoftReg softreg = new CSoftReg();
+            // The copy counts as registered only when the stored code equals the code derived from
+            // this machine's codes.
+            if (softreg.getRegisterCodes(softreg.getMachineCodes()).Equals(appSettings.g_appSettings.registerCode))
+            {
+                Program.versionType = true;
+            }
+            else
+            {
+                Program.versionType = false;
+            }
+        }
+
+        private void update_tabcontrol_btns()
+        {
+            if (this.tabControl1.SelectedTab == this.tabPageSplit)
+            {
+                this.buttonPageSplit.BackgroundImage = Resources.fg_1;
+            }
+            else
+            {
+                this.buttonPageSplit.BackgroundImage = Resources.fg_2;
+            }
+            if (this.tabControl1.SelectedTab == this.tabPageMerge)
+            {
+                this.buttonPageMerge.BackgroundImage = Resources.hb_1_02;
+            }
+            else
+            {
+                this.buttonPageMerge.BackgroundImage = Resources.hb_2;
+            }
+            if (this.tabControl1.SelectedTab == this.tabPageOptions)
+            {
+                this.buttonOptions.BackgroundImage = Resources.sxx_1;
+            }
+            else
+            {
+                this.buttonOptions.BackgroundImage = Resources.sxx_2;
+            }
+            if (this.tabControl1.SelectedTab == this.tabPageAbout)
+            {
+                this.buttonHelpAbout.BackgroundImage = Resources.help_1;
+            }
+            else
+            {
+                this.buttonHelpAbout.BackgroundImage = Resources.help_2;
+            }
+        }
+
+        /// <summary>
+        /// Releasing capture and sending a caption click lets the borderless form be dragged from
+        /// any point on its client area.
+        /// </summary>
+        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        {
+            ReleaseCapture();
+            SendMessage((int)this.Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            this.tabControl1.SelectedTab = this.tabPageSplit;
+            this.update_tabcontrol_btns();
+        }
+
+        private void page2Btn_Click(object sender, EventArgs e)
+        {
+            this.tabControl1.SelectedTab = this.tabPageMerge;
+            this.update_tabcontrol_btns();
+        }
+
+        private void closebtn_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void rdSplitSinglePage_Paint(object sender, PaintEventArgs e)
+        {
+            RadioButton btn = (RadioButton)sender;
+            Graphics grp = e.Graphics;
+            // The radio image is drawn vertically centred, taking the image as 12 pixels high.
+            int y = (btn.Height - 12) / 2;
+            if (btn.Checked)
+            {
+                grp.DrawImage(Resources.radio2, 0, y);
+            }
+            else
+            {
+                grp.DrawImage(Resources.radio1, 0, y);
+            }
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            this.tabControl1.SelectedTab = this.tabPageOptions;
+            this.update_tabcontrol_btns();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.tabControl1.SelectedTab = this.tabPageAbout;
+            this.update_tabcontrol_btns();
+        }
+
+        private void button24_Click(object sender, EventArgs e)
+        {
+            panel7.Height = 0;
+            panel8.Height = 80;
+        }
+
+        private void button25_Click(object sender, EventArgs e)
+        {
+            panel7.Height = 160;
+            panel8.Height = 62;
+        }
+
+        private void button23_Click(object sender, EventArgs e)
+        {
+            panel6.Height = 0;
+            panel5.Height = 80;
+        }
+
+        private void button26_Click(object sender, EventArgs e)
+        {
+            panel6.Height = 160;
+            panel5.Height = 62;
+        }
+
+        private void buttonStartSplit_Click(object sender, EventArgs e)
+        {
+            // Split and merge share the progress state, so a split cannot start while a merge
+            // runs.
+            if (g_merge_threadWorking)
+            {
+                MessageBox.Show("文件合并任务还在进行中，请稍候重试！");
+                return;
+            }
+            if (!g_split_threadWorking)
+            {
+                if ((!this.radioButtonOriginalDir.Checked) && this.textBoxOutputPath.Text.Trim() == "")
+                {
+                    MessageBox.Show("请指定有效的目标文件夹后重试。");
+                    return;
+                }
+                if (!Program.versionType)
+                {
+                    if (Program.trymode == 1)
+                    {
+                        MessageBox.Show("未注册版输出文件将会附加“" + Program.program_unregister_water_mask + "”水印。");
+                    }
+                    else
+                    {
+                        // In size-limited trial mode the sizes of all non-ignored existing files
+                        // are summed; once the total passes 1,024,000 bytes the register dialog
+                        // opens, and the split goes on only if registration succeeded there.
+                        long totalSize = 0;
+                        for (int i = 0; i < m_splitTaskList.Count; i++)
+                        {
+                            threadTaskItem titem = (threadTaskItem)m_splitTaskList[i];
+                            if (titem.ignore)
+                            {
+                                continue;
+                            }
+                            if (System.IO.File.Exists(titem.filename))
+                            {
+                                System.IO.FileInfo fi = new System.IO.FileInfo(titem.filename);
+                                totalSize += fi.Length;
+                                if (totalSize > 1024 * 1000)
+                                {
+                                    MessageBox.Show("未注册版支持处理文件总大小不超过1M，关闭本窗口后将弹出注册窗口。");
+                                    this.button10_Click(null, null);
+                                    if (Program.versionType)
+                                        break;
+                                    else
+                                        return;
+                                }
+                            }
+                        }
+                    }
+                }
+
+                // Reparses the page settings so g_last_parse_customizepage_result reflects the
+                // current text before the split starts.
+                rdSplitSinglePage_CheckedChanged(null, null);
+                if (!g_last_parse_customizepage_result)
+                {
+                    MessageBox.Show("页码串格式错误", Program.program_title_name, MessageBoxButtons.OK);
+                    return;
+                }
+
+                for (int i = 0; i < m_splitTaskList.Count; i++)
+                {
+                    threadTaskItem titem = (threadTaskItem)m_splitTaskList[i];
+                    if (radioButtonOriginalDir.Checked)
+                    {
+                        // The trailing backslash matters because output names are built by
+                        // appending to this path.
+                        titem.outputDirPath = System.IO.Path.GetDirectoryName(titem.filename) + "\\";
+                    }
+                    else
+                    {
+                        titem.outputDirPath = textBoxOutputPath.Text;
+                    }
+                }
+                initThreadRunVars(TThreadType.ttSplit);
+                panel32.Enabled = false;
+                buttonAddSplitFile.Enabled = false;
+                buttonDeleteSplitItem.Enabled = false;
+                buttonMoveDownSplitItem.Enabled = false;
+                buttonMoveUpSplitItem.Enabled = false;
+                buttonAddSplitFilesByFolder.Enabled = false;
+                pictureBoxSplitBusy.Visible = true;
+                startSplitThread();
+            }
+            else
+            {
+                // A second click while splitting only requests an abort; the worker checks the
+                // flag between pages and between files.
+                g_split_threadAbortReq = true;
+                buttonStartSplit.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Resets the flags for one job type before its thread starts, so a stale abort request or
+        /// error text from the last run is not seen.
+        /// </summary>
+        private static void initThreadRunVars(TThreadType threadType)
+        {
+            if (threadType == TThreadType.ttSplit)
+            {
+                g_split_threadWorking = true;
+                g_split_threadAbortReq = false;
+                g_split_thread_error_text = "";
+            }
+            else
+            {
+                g_merge_threadWorking = true;
+                g_merge_threadAbortReq = false;
+                g_merge_thread_error_text = "";
+            }
+        }
+
+        /// <summary>
+        /// Copies one page, by one-based index j, from the source into the new document, and stamps
+        /// the trial text on it only in watermark trial mode for an unregistered copy.
+        /// </summary>
+        private static void addNewMergePage(Document pdfDocument, Document newDocument, int j)
+        {
+            Page page = newDocument.Pages.Add(pdfDocument.Pages[j]);
+            if (Program.trymode == 1 && !Program.versionType)
+            {
+                TextStamp textStamp = new TextStamp(Program.program_unregister_water_mask);
+
+                textStamp.TopMargin = 10;
+                textStamp.HorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Center;
+                textStamp.VerticalAlignment = Aspose.Pdf.VerticalAlignment.Top;
+                textStamp.Background = false;
+                textStamp.TextState.Font = FontRepository.FindFont("Arial");
+
+                textStamp.TextState.FontSize = 40;
+                textStamp.TextState.FontStyle = FontStyles.Bold;
+                // This assignment replaces the bold style set on the line before, so the stamp
+                // ends up italic only.
+                textStamp.TextState.FontStyle = FontStyles.Italic;
+                textStamp.TextState.ForegroundColor = Aspose.Pdf.Color.FromRgb(System.Drawing.Color.DimGray);
+
+                page.AddStamp(textStamp);
+            }
+        }
+        private void splitThreadCallback()
+        {
+            Logger.info("splitThreadCallback start");
+            // The license is set on this worker thread before any Document is created, so the
+            // whole split runs under it.
+            Aspose.Pdf.License lic = new Aspose.Pdf.License();
+            lic.SetLicense(Application.StartupPath + "\\Aspose.Total.lic");
+            for (int i = 0; i < m_splitTaskList.Count; i++)
+            {
+                threadTaskItem titem = (threadTaskItem)m_splitTaskList[i];
+                if (titem.ignore)
+                {
+                    continue;
+                }
+
+                // notify start split one file
+                this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntStart, i);
+
+                Document pdfDocument = null;
+
+                try
+                {
+                    // The document is opened with the per-file password; any failure to open marks
+                    // only this file failed and the loop moves on to the next unless an abort was
+                    // requested.
+                    pdfDocument = new Document(titem.filename, titem.filePassword);
+                }
+                catch (System.Exception)
+                {
+                    Logger.info(String.Format("读取文件失败！文件名:\"{0}\"", System.IO.Path.GetFileName(titem.filename)));
+
+                    titem.error_text = "读取源文件失败";
+                    titem.result = pdfsm.mainform.taskResult.trFailed;
+
+                    // notify one file convert finished
+                    this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntFinished, i);
+                    Thread.Sleep(1);
+
+                    if (g_split_threadAbortReq)
+                    {
+                        Logger.info("task,got user abort req.");
+                        break;
+                    }
+                    continue;
+                }
+
+                // The output folder is created when missing; if that fails the file is marked
+                // failed and no split is attempted, but the finished event is still sent below.
+                bool dirExist = false;
+                try
+                {
+                    if (!System.IO.Directory.Exists(titem.outputDirPath))
+                    {
+                        System.IO.Directory.CreateDirectory(titem.outputDirPath);
+                        dirExist = true;
+                    }
+                    else
+                    {
+                        dirExist = true;
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    g_split_thread_error_text = ex.ToString();
+                    titem.result = pdfsm.mainform.taskResult.trFailed;
+                }
+
+                if (dirExist)
+                {
+                    try
+                    {
+                        Logger.info("开始分割文件：" + System.IO.Path.GetFileName(titem.filename));
+
+                        ArrayList tmpoutpupages = new ArrayList();
+                        int pagesCount = pdfDocument.Pages.Count;
+                        int starpageindex = 0;
+                        int group_page_count = 0;
+
+                        tsplitpagemode pageModel = g_splitsettings.split_page_mode;
+                        if (pageModel == tsplitpagemode.spCustomize)
+                        {
+                            // Custom mode uses the shared list parsed from the page string
+                            // directly, so the same ArrayList instance is read for every source
+                            // file in the task.
+                            tmpoutpupages = g_splitsettings.customizePages;
+                        }
+                        else
+                        {
+                            // Even mode starts at zero-based index 1, so with a step of 2 it takes
+                            // pages 2, 4, 6 and so on; odd mode starts at 0 and takes 1, 3, 5.
+                            if (pageModel == tsplitpagemode.spEvenPage)
+                            {
+                                starpageindex = 1;
+                            }
+
+                            // skip_pages is how far the zero-based start index moves per group and
+                            // groupip is how many pages each group holds. Single-page mode keeps
+                            // both at 1, so every page becomes its own file; odd and even modes
+                            // step by 2 with one page per group.
+                            int skip_pages = 1;
+                            int groupip = 1;
+                            if (pageModel == tsplitpagemode.spSpecifyInterval)
+                            {
+                                skip_pages = g_splitsettings.split_page_interval;
+                                groupip = g_splitsettings.split_page_interval;
+                            }
+                            else if (pageModel == tsplitpagemode.spEvenPage)
+                            {
+                                skip_pages = 2;
+                                groupip = 1;
+                            }
+                            else if (pageModel == tsplitpagemode.spOddPage)
+                            {
+                                skip_pages = 2;
+                                groupip = 1;
+                            }
+
+                            while (starpageindex < pagesCount)
+                            {
+                                // The output range for a group starting at zero-based index
+                                // starpageindex is one-based pages starpageindex+1 through
+                                // starpageindex+groupip, clamped to the page count. With 10 pages
+                                // and an interval of 3 the groups are 1-3, 4-6, 7-9 and 10-10.
+                                int end_page_no = starpageindex + 1 + groupip - 1;
+                                if (end_page_no > pagesCount)
+                                {
+                                    end_page_no = pagesCount;
+                                }
+                                tmpoutpupages.Add(new tpagesitem() { startIndex = starpageindex + 1, endIndex = end_page_no, subPages = null });
+                                starpageindex += skip_pages;
+                            }
+                        }
+
+                        int totalConvertedPages = calculatePagesCount(tmpoutpupages);
+                        group_page_count = 0;
+                        int write_file_count = 0;
+                        foreach (tpagesitem item in tmpoutpupages)
+                        {
+                            Document newDocument = new Document();
+                            DocumentInfo di = new DocumentInfo(newDocument);
+                            if (g_splitsettings.keepOriginalInfo)
+                            {
+                                DocumentInfo odi = new DocumentInfo(pdfDocument);
+                                di.Author = odi.Author;
+                                di.Keywords = odi.Keywords;
+                                di.Subject = odi.Subject;
+                                di.Title = odi.Title;
+                            }
+                            else
+                            {
+                                if (g_splitsettings.pageInfoItems.Author != "")
+                                {
+                                    di.Author = g_splitsettings.pageInfoItems.Author;
+                                }
+                                if (g_splitsettings.pageInfoItems.Keywords != "")
+                                {
+                                    di.Keywords = g_splitsettings.pageInfoItems.Keywords;
+                                }
+                                if (g_splitsettings.pageInfoItems.Subject != "")
+                                {
+                                    di.Subject = g_splitsettings.pageInfoItems.Subject;
+                                }
+                                if (g_splitsettings.pageInfoItems.Title != "")
+                                {
+                                    di.Title = g_splitsettings.pageInfoItems.Title;
+                                }
+                            }
+
+                            di.CreationDate = DateTime.Now;
+                            di.ModDate = DateTime.Now;
+                            // A startIndex of -1 marks an item whose pages are held in subPages
+                            // instead of its own start and end range; calculatePagesCount relies
+                            // on the same marker.
+                            if (item.startIndex != -1)
+                            {
+                                for (int j = item.startIndex; j <= item.endIndex; j++)
+                                {
+                                    // Page numbers outside 1 to pagesCount are skipped, so a
+                                    // custom range longer than the document only takes the pages
+                                    // that exist, while the total used for progress still counts
+                                    // the full range.
+                                    if (j <= pagesCount && j >= 1)
+                                    {
+                                        addNewMergePage(pdfDocument, newDocument, j);
+                                        Logger.info("分割：第{0}页", j);
+                                        group_page_count++;
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                foreach (tpagesitem subitem in item.subPages)
+                                {
+                                    for (int j = subitem.startIndex; j <= subitem.endIndex; j++)
+                                    {
+                                        if (j <= pagesCount && j >= 1)
+                                        {
+                                            addNewMergePage(pdfDocument, newDocument, j);
+                                            Logger.info("分割：第{0}页", j);
+                                            group_page_count++;
+                                        }
+                                    }
+                                }
+                            }
+                            // group_page_count is never reset inside the loop, so after the first
+                            // page is written this check stays true for every later item, even one
+                            // that added no pages.
+                            if (group_page_count > 0)
+                            {
+                                string outfilename = titem.outputDirPath;
+                                if (!titem.outputDirPath.EndsWith("\\"))
+                                {
+                                    outfilename += "\\";
+                                }
+                                outfilename += System.IO.Path.GetFileNameWithoutExtension(titem.filename) + "_";
+                                // In custom, odd and even modes the file name suffix is the
+                                // running page count, so with odd pages 1, 3, 5 the outputs end in
+                                // _1, _2, _3; other modes number by output file instead.
+                                if (g_splitsettings.split_page_mode == tsplitpagemode.spCustomize || g_splitsettings.split_page_mode == tsplitpagemode.spEvenPage || g_splitsettings.split_page_mode == tsplitpagemode.spOddPage)
+                                {
+                                    outfilename += group_page_count + ".pdf";
+                                }
+                                else
+                                {
+                                    outfilename += (write_file_count + 1) + ".pdf";
+                                }
+                                // When the name is taken and the mode is not replace, a free name
+                                // is found first by appending _1, _2 and so on until no file
+                                // exists, so it is ready whether the user answers No or the mode
+                                // renames automatically.
+                                if (System.IO.File.Exists(outfilename) && appSettings.g_appSettings.overrideMode != appSettings.toverrideMode.omReplace)
+                                {
+                                    int file_no = 1;
+                                    string newfilename = outfilename;
+                                    do
+                                    {
+                                        newfilename = System.IO.Path.GetDirectoryName(outfilename) + "\\" + System.IO.Path.GetFileNameWithoutExtension(outfilename) + "_" + file_no.ToString() + ".pdf";
+                                        file_no++;
+                                    } while (System.IO.File.Exists(newfilename));
+
+                                    // In confirm mode Yes keeps the original name and the save
+                                    // overwrites it; Cancel sets the abort flag so that the outer
+                                    // file loop stops as well as this page loop.
+                                    if (appSettings.g_appSettings.overrideMode == appSettings.toverrideMode.omConfirm)
+                                    {
+                                        System.Windows.Forms.DialogResult lret = MessageBox.Show(String.Format("同名文件已经存在，覆盖吗？\n文件名:\"{0}\"\n\n选择\"是\": 覆盖同名文件\n选择\"否\": 自动命名\n选择\"取消\": 取消本次转换。", System.IO.Path.GetFileName(outfilename)), this.Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                                        if (lret == DialogResult.No)
+                                        {
+                                            outfilename = newfilename;
+                                        }
+                                        else if (lret == DialogResult.Cancel)
+                                        {
+                                            g_split_threadAbortReq = true;
+                                            Logger.info("user cancel file overwite.");
+                                            break;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        outfilename = newfilename;
+                                    }
+                                }
+                                newDocument.Save(outfilename);
+
+                                Logger.info("分割输出：" + System.IO.Path.GetFileName(outfilename));
+                            }
+                            Thread.Sleep(10);
+                            //check for user abort req & update progress
+                            if (totalConvertedPages > 0)
+                            {
+                                // Progress is pages written so far against the planned total, in
+                                // integer percent; with 7 of 10 pages written it reports 70.
+                                titem.percent = group_page_count * 100 / totalConvertedPages;
+                            }
+                            else
+                            {
+                                titem.percent = 100;
+                            }
+                            this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntStatusChanged, i);
+
+                            write_file_count++;
+                            if (g_split_threadAbortReq)
+                            {
+                                Logger.info("page,got user abort req.");
+                                break;
+                            }
+                        }
+
+                        // The file is marked successful even after a user abort cut the page loop
+                        // short.
+                        titem.result = pdfsm.mainform.taskResult.trSuccess;
+                        Logger.info("分割文件：" + System.IO.Path.GetFileName(titem.filename) + "，完成。");
+                    }
+                    catch (System.Exception ex)
+                    {
+                        g_split_thread_error_text = ex.ToString();
+                        titem.result = pdfsm.mainform.taskResult.trFailed;
+                    }
+                }
+                this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntFinished, i);
+                Thread.Sleep(1);
+
+                if (g_split_threadAbortReq)
+                {
+                    Logger.info("task,got user abort req.");
+                    break;
+                }
+            }
+
+            // Exactly one closing event is sent, either user abort or all finished, so the UI can
+            // reset its state once.
+            if (g_split_threadAbortReq)
+            {
+                this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntUserAbort, 0);
+            }
+            else
+            {
+                this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntAllFinished, 0);
+            }
+            Logger.info("splitThreadCallback end.");
+            return;
+        }
+        /// <summary>
+        /// Sums the page span of every item, expanding items marked with startIndex -1 through
+        /// their subPages. A range of 3-5 counts 3 pages.
+        /// </summary>
+        private static int calculatePagesCount(ArrayList tmpoutpupages)
+        {
+            int totalConvertedPages = 0;
+            foreach (tpagesitem item in tmpoutpupages)
+            {
+                if (item.startIndex != -1)
+                {
+                    totalConvertedPages += item.endIndex - item.startIndex + 1;
+                }
+                else
+                {
+                    foreach (tpagesitem subitem in item.subPages)
+                    {
+                        totalConvertedPages += subitem.endIndex - subitem.startIndex + 1;
+                    }
+                }
+            }
+            return totalConvertedPages;
+        }
+
+        /// <summary>
+        /// In interval mode only the first page of each group qualifies: with an interval of 2 this
+        /// formula accepts pages 1, 4, 7, which steps by interval+1 and differs from the grouping
+        /// used in splitThreadCallback.
+        /// </summary>
+        private static bool pageInDefined(int pageIndex)
+        {
+            if (g_splitsettings.split_page_mode == tsplitpagemode.spEvenPage)
+            {
+                if (pageIndex % 2 != 0)
+                {
+                    return false;
+                }
+            }
+            else if (g_splitsettings.split_page_mode == tsplitpagemode.spOddPage)
+            {
+                if (pageIndex % 2 == 0)
+                {
+                    return false;
+                }
+            }
+            else if (g_splitsettings.split_page_mode == tsplitpagemode.spSpecifyInterval)
+            {
+                if ((pageIndex - 1) % (g_splitsettings.split_page_interval + 1) != 0)
+                {
+                    return false;
+                }
+            }
+            else if (g_splitsettings.split_page_mode == tsplitpagemode.spCustomize && (false == g_splitsettings.customizePages.Contains(pageIndex)))
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+}
