@@ -120,6 +120,190 @@ namespace pdfsm
             
         }
 
+        private void addSplitfiles(string[] filenames)
+        {
+            // The split twin of addMergeFiles: folders are expanded, duplicates skipped, and each
+            // new row gets its task item and a hidden progress bar in column 1.
+            g_splitfile_progress_total += filenames.Length;
+
+            if (g_splitfile_progress_total > 0)
+            {
+                panelSplitProgress.Width = this.panel5.Width * g_splitfile_progress_index / g_splitfile_progress_total;
+                panelSplitProgress.Visible = true;
+            }
+
+            foreach (string path in filenames)
+            {
+                if (IsDir(path))
+                {
+                    addSplitfiles(Directory.GetFiles(path, "*.pdf", SearchOption.AllDirectories));
+                    continue;
+                }
+                if (Path.GetExtension(path).ToUpper() != ".PDF")
+                    continue;
+
+                bool bFilenameExist = false;
+                foreach (threadTaskItem task in m_splitTaskList)
+                {
+                    if (task.filename == path)
+                    {
+                        bFilenameExist = true;
+                        break;
+                    }
+                }
+
+                if (!bFilenameExist)
+                {
+                    threadTaskItem item = new threadTaskItem();
+                    item.filename = path;
+                    item.percent = 0;
+                    item.result = taskResult.trNone;
+
+                    ListViewItem lvitem = listViewSplit.Items.Add("就绪");
+                    lvitem.SubItems.Add("就绪");
+                    lvitem.SubItems.Add(path);
+
+                    item.listviewitemObj = lvitem;
+                    try
+                    {
+                        if (!checkGetInputPassword(item.filename, item, lvitem))
+                        {
+                            lvitem.SubItems.Add("读取文件异常");
+                        }
+                    }
+                    catch
+                    {
+                        lvitem.SubItems.Add("页码错误");
+                    }
+
+                    ProgressBar myprogress = new ProgressBar();
+                    myprogress.Value = 0;
+                    myprogress.Maximum = 100;
+                    listViewSplit.AddEmbeddedControl(myprogress, 1, lvitem.Index);
+                    listViewSplit.setEmbeddedControlVisible(1, lvitem, false);
+
+                    m_splitTaskList.Add(item);
+                }
+
+                g_splitfile_progress_index++;
+                if (g_splitfile_progress_total > 0)
+                {
+                    panelSplitProgress.Width = this.panel5.Width * g_splitfile_progress_index / g_splitfile_progress_total;
+                    Application.DoEvents();
+                }
+            }
+        }
+
+        private static bool IsDir(string path)
+        {
+            return Directory.Exists(path);
+        }
+
+        /// <summary>
+        /// Opens the file to read its page count, asking for the password while the file refuses
+        /// the one given; false when the file can't be read or the user closes the password box.
+        /// </summary>
+        private bool checkGetInputPassword(string filename, threadTaskItem item, ListViewItem lvitem)
+        {
+            string password = null;
+            while (true)
+            {
+                try
+                {
+                    Document doc = new Document(filename, password);
+                    item.filePassword = password;
+                    lvitem.SubItems.Add(doc.Pages.Count.ToString());
+                    return true;
+                }
+                catch (InvalidPasswordException)
+                {
+                    Form dlg = new Form();
+                    TextBox textBoxPassword = new TextBox();
+                    textBoxPassword.UseSystemPasswordChar = true;
+                    textBoxPassword.Dock = DockStyle.Fill;
+                    dlg.Controls.Add(textBoxPassword);
+                    Button buttonOK = new Button();
+                    buttonOK.Text = "确定";
+                    buttonOK.DialogResult = DialogResult.OK;
+                    buttonOK.Dock = DockStyle.Right;
+                    dlg.Controls.Add(buttonOK);
+                    dlg.AcceptButton = buttonOK;
+                    dlg.Text = "请输入打开密码：" + Path.GetFileName(filename);
+                    dlg.ClientSize = new System.Drawing.Size(360, 26);
+                    dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
+                    dlg.StartPosition = FormStartPosition.CenterParent;
+                    if (dlg.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return false;
+                    }
+                    password = textBoxPassword.Text;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
+        }
+
+        private void buttonAddSplitFile_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "(*.pdf)|*.pdf";
+            dlg.Multiselect = true;
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                g_splitfile_progress_total = 0;
+                g_splitfile_progress_index = 0;
+                this.panelSplitProgress.Width = 0;
+                panelSplitProgress.Visible = true;
+
+                addSplitfiles(dlg.FileNames);
+
+                panelSplitProgress.Visible = false;
+                buttonStartSplit.Enabled = listViewSplit.Items.Count > 0;
+            }
+        }
+
+        private void buttonAddMergeFiles_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "(*.pdf)|*.pdf";
+            dlg.Multiselect = true;
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                g_mergefile_progress_total = 0;
+                g_mergefile_progress_index = 0;
+                this.panelMergeProgress.Width = 0;
+                panelMergeProgress.Visible = true;
+
+                addMergeFiles(dlg.FileNames);
+
+                panelMergeProgress.Visible = false;
+                buttonStartMerge.Enabled = listViewMerge.Items.Count > 0;
+            }
+        }
+
+        private void buttonSelectFolder_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            dlg.ShowNewFolderButton = true;
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                textBoxOutputPath.Text = dlg.SelectedPath;
+            }
+        }
+
+        //打开分割输出文件夹
+        private void buttonOpenContainFolder_Click(object sender, EventArgs e)
+        {
+            string dirname = textBoxOutputPath.Text.Trim();
+            if (dirname == "")
+                return;
+            if (!Directory.Exists(dirname))
+                Directory.CreateDirectory(dirname);
+            System.Diagnostics.Process.Start(dirname);
+        }
+
         //描述合并页面转换开始按钮触发
         private void buttonStartMerge_Click(object sender, EventArgs e)
         {

@@ -793,41 +793,12 @@ namespace pdfsm
                                 {
                                     outfilename += (write_file_count + 1) + ".pdf";
                                 }
-                                // When the name is taken and the mode is not replace, a free name
-                                // is found first by appending _1, _2 and so on until no file
-                                // exists, so it is ready whether the user answers No or the mode
-                                // renames automatically.
-                                if (System.IO.File.Exists(outfilename) && appSettings.g_appSettings.overrideMode != appSettings.toverrideMode.omReplace)
+                                outfilename = checkOverwrite(outfilename);
+                                if (outfilename == null)
                                 {
-                                    int file_no = 1;
-                                    string newfilename = outfilename;
-                                    do
-                                    {
-                                        newfilename = System.IO.Path.GetDirectoryName(outfilename) + "\\" + System.IO.Path.GetFileNameWithoutExtension(outfilename) + "_" + file_no.ToString() + ".pdf";
-                                        file_no++;
-                                    } while (System.IO.File.Exists(newfilename));
-
-                                    // In confirm mode Yes keeps the original name and the save
-                                    // overwrites it; Cancel sets the abort flag so that the outer
-                                    // file loop stops as well as this page loop.
-                                    if (appSettings.g_appSettings.overrideMode == appSettings.toverrideMode.omConfirm)
-                                    {
-                                        System.Windows.Forms.DialogResult lret = MessageBox.Show(String.Format("同名文件已经存在，覆盖吗？\n文件名:\"{0}\"\n\n选择\"是\": 覆盖同名文件\n选择\"否\": 自动命名\n选择\"取消\": 取消本次转换。", System.IO.Path.GetFileName(outfilename)), this.Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                                        if (lret == DialogResult.No)
-                                        {
-                                            outfilename = newfilename;
-                                        }
-                                        else if (lret == DialogResult.Cancel)
-                                        {
-                                            g_split_threadAbortReq = true;
-                                            Logger.info("user cancel file overwite.");
-                                            break;
-                                        }
-                                    }
-                                    else
-                                    {
-                                        outfilename = newfilename;
-                                    }
+                                    g_split_threadAbortReq = true;
+                                    Logger.info("user cancel file overwite.");
+                                    break;
                                 }
                                 newDocument.Save(outfilename);
 
@@ -888,6 +859,316 @@ namespace pdfsm
             }
             Logger.info("splitThreadCallback end.");
             return;
+        }
+        private void startSplitThread()
+        {
+            Thread thread = new Thread(splitThreadCallback);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        private void startMergeThread()
+        {
+            Thread thread = new Thread(mergeThreadCallback);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        /// <summary>
+        /// The merge twin of splitThreadCallback: copies the chosen pages of every queued file, in
+        /// list order, into one new document and saves it as mergeOutFileName.
+        /// </summary>
+        private void mergeThreadCallback()
+        {
+            Logger.info("mergeThreadCallback start");
+            Aspose.Pdf.License lic = new Aspose.Pdf.License();
+            lic.SetLicense(Application.StartupPath + "\\Aspose.Total.lic");
+            Document newDocument = new Document();
+            for (int i = 0; i < m_mergeTaskList.Count; i++)
+            {
+                threadTaskItem titem = (threadTaskItem)m_mergeTaskList[i];
+                if (titem.ignore)
+                {
+                    continue;
+                }
+                this.BeginInvoke(new tworksThreadEventDelegate(mergeThreadEvent), tthreadnotifytype.tntStart, i);
+
+                // A file that can't be read fails its own row, and the merge goes on.
+                Document pdfDocument = null;
+                try
+                {
+                    pdfDocument = new Document(titem.filename, titem.filePassword);
+                }
+                catch (System.Exception)
+                {
+                    Logger.info(String.Format("读取文件失败！文件名:\"{0}\"", System.IO.Path.GetFileName(titem.filename)));
+                    titem.error_text = "读取源文件失败";
+                    titem.result = pdfsm.mainform.taskResult.trFailed;
+                }
+
+                if (pdfDocument != null)
+                {
+                    try
+                    {
+                        int pagesCount = pdfDocument.Pages.Count;
+                        ArrayList pages = g_mergeSettings.customizePages;
+                        if (g_mergeSettings.page_mode == tmergePagemode.mpEveryPage)
+                        {
+                            pages = new ArrayList();
+                            pages.Add(new tpagesitem() { startIndex = 1, endIndex = pagesCount, subPages = null });
+                        }
+                        int totalPages = calculatePagesCount(pages);
+                        int donePages = 0;
+                        foreach (tpagesitem item in pages)
+                        {
+                            ArrayList ranges = item.subPages;
+                            if (item.startIndex != -1)
+                            {
+                                ranges = new ArrayList();
+                                ranges.Add(item);
+                            }
+                            foreach (tpagesitem range in ranges)
+                            {
+                                for (int j = range.startIndex; j <= range.endIndex && !g_merge_threadAbortReq; j++)
+                                {
+                                    // Page numbers outside the file are skipped, as in split.
+                                    if (j <= pagesCount && j >= 1)
+                                    {
+                                        addNewMergePage(pdfDocument, newDocument, j);
+                                        Logger.info("合并：第{0}页", j);
+                                    }
+                                    donePages++;
+                                    titem.percent = totalPages > 0 ? donePages * 100 / totalPages : 100;
+                                    this.BeginInvoke(new tworksThreadEventDelegate(mergeThreadEvent), tthreadnotifytype.tntStatusChanged, i);
+                                }
+                            }
+                        }
+                        titem.result = pdfsm.mainform.taskResult.trSuccess;
+                    }
+                    catch (System.Exception ex)
+                    {
+                        g_merge_thread_error_text = ex.ToString();
+                        titem.result = pdfsm.mainform.taskResult.trFailed;
+                    }
+                }
+                this.BeginInvoke(new tworksThreadEventDelegate(mergeThreadEvent), tthreadnotifytype.tntFinished, i);
+                if (g_merge_threadAbortReq)
+                {
+                    Logger.info("task,got user abort req.");
+                    break;
+                }
+            }
+
+            if (!g_merge_threadAbortReq)
+            {
+                try
+                {
+                    DocumentInfo di = new DocumentInfo(newDocument);
+                    if (!string.IsNullOrEmpty(g_mergeSettings.pageInfoItems.Author))
+                    {
+                        di.Author = g_mergeSettings.pageInfoItems.Author;
+                    }
+                    if (!string.IsNullOrEmpty(g_mergeSettings.pageInfoItems.Keywords))
+                    {
+                        di.Keywords = g_mergeSettings.pageInfoItems.Keywords;
+                    }
+                    if (!string.IsNullOrEmpty(g_mergeSettings.pageInfoItems.Subject))
+                    {
+                        di.Subject = g_mergeSettings.pageInfoItems.Subject;
+                    }
+                    if (!string.IsNullOrEmpty(g_mergeSettings.pageInfoItems.Title))
+                    {
+                        di.Title = g_mergeSettings.pageInfoItems.Title;
+                    }
+                    di.CreationDate = DateTime.Now;
+                    di.ModDate = DateTime.Now;
+
+                    string outfilename = appSettings.g_appSettings.mergeOutFileName;
+                    string dirname = System.IO.Path.GetDirectoryName(outfilename);
+                    if (!System.IO.Directory.Exists(dirname))
+                    {
+                        System.IO.Directory.CreateDirectory(dirname);
+                    }
+                    outfilename = checkOverwrite(outfilename);
+                    if (outfilename == null)
+                    {
+                        g_merge_threadAbortReq = true;
+                        Logger.info("user cancel file overwite.");
+                    }
+                    else
+                    {
+                        newDocument.Save(outfilename);
+                        Logger.info("合并输出：" + System.IO.Path.GetFileName(outfilename));
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    g_merge_thread_error_text = ex.ToString();
+                }
+            }
+
+            if (g_merge_threadAbortReq)
+            {
+                this.BeginInvoke(new tworksThreadEventDelegate(mergeThreadEvent), tthreadnotifytype.tntUserAbort, 0);
+            }
+            else
+            {
+                this.BeginInvoke(new tworksThreadEventDelegate(mergeThreadEvent), tthreadnotifytype.tntAllFinished, 0);
+            }
+            Logger.info("mergeThreadCallback end.");
+        }
+
+        /// <summary>
+        /// UI side of the split worker's notifications; the closing event ends the run once.
+        /// </summary>
+        private void splitThreadEvent(tthreadnotifytype eventtype, int taskIndex)
+        {
+            if (eventtype == tthreadnotifytype.tntAllFinished || eventtype == tthreadnotifytype.tntUserAbort)
+            {
+                if (!g_split_threadWorking)
+                {
+                    return;
+                }
+                g_split_threadWorking = false;
+                panel32.Enabled = true;
+                buttonAddSplitFile.Enabled = true;
+                buttonDeleteSplitItem.Enabled = true;
+                buttonMoveDownSplitItem.Enabled = true;
+                buttonMoveUpSplitItem.Enabled = true;
+                buttonAddSplitFilesByFolder.Enabled = true;
+                pictureBoxSplitBusy.Visible = false;
+                buttonStartSplit.Enabled = true;
+                threadRunEnded(eventtype, g_split_thread_error_text);
+            }
+            else
+            {
+                updateTaskRow(listViewSplit, (threadTaskItem)m_splitTaskList[taskIndex], eventtype);
+            }
+        }
+
+        private void mergeThreadEvent(tthreadnotifytype eventtype, int taskIndex)
+        {
+            if (eventtype == tthreadnotifytype.tntAllFinished || eventtype == tthreadnotifytype.tntUserAbort)
+            {
+                if (!g_merge_threadWorking)
+                {
+                    return;
+                }
+                g_merge_threadWorking = false;
+                panel31.Enabled = true;
+                buttonAddMergeFiles.Enabled = true;
+                buttonAddMergeFilesByFolder.Enabled = true;
+                buttonMoveMergeItemUp.Enabled = true;
+                buttonMoveMergeItemDown.Enabled = true;
+                buttonDeleteMergeFileItem.Enabled = true;
+                pictureBoxMergeBusy.Visible = false;
+                buttonStartMerge.Enabled = true;
+                threadRunEnded(eventtype, g_merge_thread_error_text);
+            }
+            else
+            {
+                updateTaskRow(listViewMerge, (threadTaskItem)m_mergeTaskList[taskIndex], eventtype);
+            }
+        }
+
+        /// <summary>
+        /// Shows one task's state in its row: the status in column 0, the progress bar in column 1.
+        /// </summary>
+        private static void updateTaskRow(ListViewEmbeddedControls.ListViewEx listView, threadTaskItem titem, tthreadnotifytype eventtype)
+        {
+            ListViewItem lvitem = titem.listviewitemObj;
+            ProgressBar bar = (ProgressBar)listView.GetEmbeddedControl(1, lvitem);
+            if (eventtype == tthreadnotifytype.tntStart)
+            {
+                bar.Value = 0;
+                listView.setEmbeddedControlVisible(1, lvitem, true);
+                lvitem.Text = "正在处理";
+            }
+            else if (eventtype == tthreadnotifytype.tntStatusChanged)
+            {
+                bar.Value = titem.percent;
+            }
+            else if (titem.result == taskResult.trFailed)
+            {
+                lvitem.Text = "失败 " + titem.error_text;
+            }
+            else
+            {
+                lvitem.Text = "成功";
+            }
+        }
+
+        /// <summary>
+        /// Shows the run's error text, and after a run that was not aborted carries out the
+        /// Options page's post action.
+        /// </summary>
+        private void threadRunEnded(tthreadnotifytype eventtype, string errorText)
+        {
+            if (!string.IsNullOrEmpty(errorText))
+            {
+                MessageBox.Show(errorText, Program.program_title_name);
+            }
+            if (eventtype != tthreadnotifytype.tntAllFinished)
+            {
+                return;
+            }
+            switch (appSettings.g_appSettings.postAction)
+            {
+                case appSettings.tpostAction.paShutdown:
+                    shutdownComputer.shutdown();
+                    break;
+                case appSettings.tpostAction.paRestart:
+                    shutdownComputer.restart();
+                    break;
+                case appSettings.tpostAction.paLogoff:
+                    shutdownComputer.logoff();
+                    break;
+                case appSettings.tpostAction.paStandby:
+                    shutdownComputer.standby();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Applies the overwrite option to an output name; null means the user cancelled the run.
+        /// </summary>
+        private string checkOverwrite(string outfilename)
+        {
+            // When the name is taken and the mode is not replace, a free name
+            // is found first by appending _1, _2 and so on until no file
+            // exists, so it is ready whether the user answers No or the mode
+            // renames automatically.
+            if (System.IO.File.Exists(outfilename) && appSettings.g_appSettings.overrideMode != appSettings.toverrideMode.omReplace)
+            {
+                int file_no = 1;
+                string newfilename = outfilename;
+                do
+                {
+                    newfilename = System.IO.Path.GetDirectoryName(outfilename) + "\\" + System.IO.Path.GetFileNameWithoutExtension(outfilename) + "_" + file_no.ToString() + ".pdf";
+                    file_no++;
+                } while (System.IO.File.Exists(newfilename));
+
+                // In confirm mode Yes keeps the original name and the save
+                // overwrites it; Cancel gives null, and the caller sets its abort
+                // flag so that the outer file loop stops as well as its page loop.
+                if (appSettings.g_appSettings.overrideMode == appSettings.toverrideMode.omConfirm)
+                {
+                    System.Windows.Forms.DialogResult lret = MessageBox.Show(String.Format("同名文件已经存在，覆盖吗？\n文件名:\"{0}\"\n\n选择\"是\": 覆盖同名文件\n选择\"否\": 自动命名\n选择\"取消\": 取消本次转换。", System.IO.Path.GetFileName(outfilename)), this.Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                    if (lret == DialogResult.No)
+                    {
+                        outfilename = newfilename;
+                    }
+                    else if (lret == DialogResult.Cancel)
+                    {
+                        return null;
+                    }
+                }
+                else
+                {
+                    outfilename = newfilename;
+                }
+            }
+            return outfilename;
         }
         /// <summary>
         /// Sums the page span of every item, expanding items marked with startIndex -1 through
