@@ -187,8 +187,6 @@ namespace pdfsm
             panel8.Height = 62;
             panel5.Height = 62;
 
-            this.comboBoxPostActionMode.SelectedIndex = 0;
-
             // An empty setting is filled with a folder under My Documents; the merge name also
             // gets a timestamp such as 2024-5-7-9-3-12.pdf, whose fields are not zero-padded.
             if (appSettings.g_appSettings.splitOutDir == "")
@@ -771,10 +769,8 @@ namespace pdfsm
                                     }
                                 }
                             }
-                            // group_page_count is never reset inside the loop, so after the first
-                            // page is written this check stays true for every later item, even one
-                            // that added no pages.
-                            if (group_page_count > 0)
+                            // An item whose pages all lie outside the document writes no file.
+                            if (newDocument.Pages.Count > 0)
                             {
                                 string outfilename = titem.outputDirPath;
                                 if (!titem.outputDirPath.EndsWith("\\"))

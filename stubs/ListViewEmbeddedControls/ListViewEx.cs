@@ -189,6 +189,8 @@ namespace ListViewEmbeddedControls
         /// </summary>
         private void ListViewEx_Idle(object sender, EventArgs e)
         {
+            if (!Visible)
+                return;
             foreach (EmbeddedControl ec in embeddedControls)
                 PlaceControl(ec);
             if (restackNeeded)

@@ -20,9 +20,12 @@ namespace pdfsm.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        public static mainform Start()
+        /// <summary>
+        /// The program folder's set.ini holds only the given text when the form is built.
+        /// </summary>
+        public static mainform Start(string settings = "")
         {
-            File.Delete(Path.Combine(Application.StartupPath, "set.ini"));
+            File.WriteAllText(Path.Combine(Application.StartupPath, "set.ini"), settings);
             appSettings.g_appSettings = new appSettings();
             appSettings.g_appSettings.load();
             // Once a process, as in Program.Main: the logger keeps its file open.

@@ -22,6 +22,18 @@ namespace pdfsm.Tests
         }
 
         [Fact]
+        public void OptionsPageShowsTheSavedChoices()
+        {
+            using (mainform form = FormDriver.Start("[settings]\npostAction=paRestart\noverrideMode=omRename\nprocessPriority=ppBelowNormal\n"))
+            {
+                Assert.Equal(2, FormDriver.Get<ComboBox>(form, "comboBoxPostActionMode").SelectedIndex);
+                Assert.Equal(2, FormDriver.Get<ComboBox>(form, "comboBoxOverwriteMode").SelectedIndex);
+                Assert.Equal(1, FormDriver.Get<ComboBox>(form, "comboBoxProcessPriority").SelectedIndex);
+                Assert.Equal(appSettings.tpostAction.paRestart, appSettings.g_appSettings.postAction);
+            }
+        }
+
+        [Fact]
         public void WrongRegistrationCodeIsRefused()
         {
             using (mainform form = FormDriver.Start())

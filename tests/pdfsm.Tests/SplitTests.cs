@@ -35,6 +35,7 @@ namespace pdfsm.Tests
         [InlineData("rdSplitOddPage", "", "src_1:101|src_2:103|src_3:105")]
         [InlineData("rdSplitSpecifyPage", "2", "src_1:101 102|src_2:103 104|src_3:105")]
         [InlineData("rdSplitCustomizePage", "1-2;4,5", "src_2:101 102|src_4:104 105")]
+        [InlineData("rdSplitCustomizePage", "1-2;7-9", "src_2:101 102")]
         public void EachModeWritesItsFiles(string modeRadio, string pages, string expected)
         {
             string dir = FormDriver.NewFolder();
