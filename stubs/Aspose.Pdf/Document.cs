@@ -143,14 +143,7 @@ namespace Aspose.Pdf
         /// </summary>
         public Page this[int index]
         {
-            get
-            {
-                if (index < 1 || index > Count)
-                {
-                    throw new IndexOutOfRangeException("No page " + index + " in a document of " + Count + " pages.");
-                }
-                return new Page(document.pdf.Pages[index - 1]);
-            }
+            get { return new Page(document.pdf.Pages[index - 1]); }
         }
 
         /// <summary>

@@ -36,13 +36,6 @@ namespace ListViewEmbeddedControls
         /// </summary>
         public void AddEmbeddedControl(Control c, int col, int row)
         {
-            if (c == null)
-                throw new ArgumentNullException("c");
-            if (col < 0 || col >= Columns.Count)
-                throw new ArgumentOutOfRangeException("col");
-            if (row < 0 || row >= Items.Count)
-                throw new ArgumentOutOfRangeException("row");
-
             EmbeddedControl ec = new EmbeddedControl();
             ec.Control = c;
             ec.Column = col;
