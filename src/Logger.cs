@@ -118,12 +118,12 @@ namespace pdfsm
         }
         public static void warning(string message)
         {
-            instance.warningImpl(message);
+            instance.warningImpl("{0}", message);
         }
         
         public static void error(string message)
         {
-            instance.errorImpl(message);
+            instance.errorImpl("{0}", message);
         }
         public static void warning(string format, params object[] obj)
         {

@@ -34,19 +34,22 @@ namespace pdfsm
             foreach (string path in filenames)
             {
                 // Folders are expanded recursively to every *.pdf below them. The folder entry
-                // itself never advances the progress index, so the bar can stop short of full
-                // width.
+                // itself advances the progress index once, as it counts once in the total.
                 if (IsDir(path))
                 {
                     String[] files = Directory.GetFiles(path, "*.pdf", SearchOption.AllDirectories);
                     addMergeFiles(files);
+                    g_mergefile_progress_index++;
                 }
                 else
                 {
                     // The extension test ignores case, so .pdf and .PDF are both accepted. Other
-                    // files are skipped before the progress index moves.
+                    // files are skipped, advancing only the progress index.
                     if (Path.GetExtension(path).ToUpper() != ".PDF")
+                    {
+                        g_mergefile_progress_index++;
                         continue;
+                    }
 
                     bool bFilenameExist = false;
                     // Duplicates are found by exact, case-sensitive path comparison. The same file
@@ -137,10 +140,14 @@ namespace pdfsm
                 if (IsDir(path))
                 {
                     addSplitfiles(Directory.GetFiles(path, "*.pdf", SearchOption.AllDirectories));
+                    g_splitfile_progress_index++;
                     continue;
                 }
                 if (Path.GetExtension(path).ToUpper() != ".PDF")
+                {
+                    g_splitfile_progress_index++;
                     continue;
+                }
 
                 bool bFilenameExist = false;
                 foreach (threadTaskItem task in m_splitTaskList)
@@ -213,6 +220,7 @@ namespace pdfsm
                     Document doc = new Document(filename, password);
                     item.filePassword = password;
                     lvitem.SubItems.Add(doc.Pages.Count.ToString());
+                    doc.Dispose();
                     return true;
                 }
                 catch (InvalidPasswordException)
@@ -426,9 +434,9 @@ namespace pdfsm
         //打开输出文件所在的目录
         private void button13_Click(object sender, EventArgs e)
         {
-            // An empty or root-less path yields an empty directory, and nothing opens.
+            // A root-less path yields an empty directory and a drive root none, and nothing opens.
             string dirname = Path.GetDirectoryName(textBoxMergeDestFileName.Text.Trim());
-            if (dirname == "")
+            if (string.IsNullOrEmpty(dirname))
                 return;
             // The folder is created so that Explorer has something to open.
             if (!Directory.Exists(dirname))
@@ -588,8 +596,10 @@ namespace pdfsm
             else if (rdSplitSpecifyPage.Checked )
             {
                 g_splitsettings.split_page_mode = tsplitpagemode.spSpecifyInterval;
-                // If the text is empty or not a number, TryParse leaves the interval at 0.
-                int.TryParse(textBoxSplitSpecifyPage.Text, out g_splitsettings.split_page_interval);
+                // An empty, non-numeric or zero interval fails like a bad page string, so the split
+                // is refused.
+                if (!int.TryParse(textBoxSplitSpecifyPage.Text, out g_splitsettings.split_page_interval) || g_splitsettings.split_page_interval < 1)
+                    g_last_parse_customizepage_result = false;
             }
             else if (rdSplitCustomizePage.Checked)
             {

@@ -1198,7 +1198,8 @@ namespace pdfsm
         {
             System.Windows.Forms.SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = "(*.log)|*.log";
-            dlg.InitialDirectory = System.IO.Path.GetDirectoryName(textBox1.Text.Trim());
+            if (textBox1.Text.Trim() != "")
+                dlg.InitialDirectory = System.IO.Path.GetDirectoryName(textBox1.Text.Trim());
 
             if( dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -1210,7 +1211,10 @@ namespace pdfsm
 
        private void button6_Click_1(object sender, EventArgs e)
        {
-           string path = System.IO.Path.GetDirectoryName(textBox1.Text.Trim());
+           string path = textBox1.Text.Trim() == "" ? null : System.IO.Path.GetDirectoryName(textBox1.Text.Trim());
+           // An empty box or a bare file name names no folder, and nothing opens.
+           if (string.IsNullOrEmpty(path))
+               return;
            if (!System.IO.Directory.Exists(path))
                System.IO.Directory.CreateDirectory(path); 
             System.Diagnostics.Process.Start(path);

@@ -274,6 +274,7 @@ namespace pdfsm
             {
                 Console.WriteLine(ex2);
             }
+            WebClient.Dispose();
 
             Logger.info("statisticsPost(),finished.");
         }
@@ -290,6 +291,7 @@ namespace pdfsm
             }
 
             Thread thStatistics = new System.Threading.Thread(statisticsPost);
+            thStatistics.IsBackground = true;
             thStatistics.Start();
         }
 
@@ -800,6 +802,7 @@ namespace pdfsm
 
                                 Logger.info("分割输出：" + System.IO.Path.GetFileName(outfilename));
                             }
+                            newDocument.Dispose();
                             Thread.Sleep(10);
                             //check for user abort req & update progress
                             if (totalConvertedPages > 0)
@@ -822,9 +825,9 @@ namespace pdfsm
                             }
                         }
 
-                        // The file is marked successful even after a user abort cut the page loop
-                        // short.
-                        titem.result = pdfsm.mainform.taskResult.trSuccess;
+                        // A user abort or a cancelled overwrite that cut the page loop short fails
+                        // the file.
+                        titem.result = g_split_threadAbortReq ? pdfsm.mainform.taskResult.trFailed : pdfsm.mainform.taskResult.trSuccess;
                         Logger.info("分割文件：" + System.IO.Path.GetFileName(titem.filename) + "，完成。");
                     }
                     catch (System.Exception ex)
@@ -833,6 +836,7 @@ namespace pdfsm
                         titem.result = pdfsm.mainform.taskResult.trFailed;
                     }
                 }
+                pdfDocument.Dispose();
                 this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntFinished, i);
                 Thread.Sleep(1);
 
@@ -939,7 +943,7 @@ namespace pdfsm
                                 }
                             }
                         }
-                        titem.result = pdfsm.mainform.taskResult.trSuccess;
+                        titem.result = g_merge_threadAbortReq ? pdfsm.mainform.taskResult.trFailed : pdfsm.mainform.taskResult.trSuccess;
                     }
                     catch (System.Exception ex)
                     {
@@ -1192,8 +1196,8 @@ namespace pdfsm
 
         /// <summary>
         /// In interval mode only the first page of each group qualifies: with an interval of 2 this
-        /// formula accepts pages 1, 4, 7, which steps by interval+1 and differs from the grouping
-        /// used in splitThreadCallback.
+        /// accepts pages 1, 3, 5, the groups' starts in splitThreadCallback. In custom mode a page
+        /// qualifies when a range of customizePages holds it.
         /// </summary>
         private static bool pageInDefined(int pageIndex)
         {
@@ -1213,13 +1217,23 @@ namespace pdfsm
             }
             else if (g_splitsettings.split_page_mode == tsplitpagemode.spSpecifyInterval)
             {
-                if ((pageIndex - 1) % (g_splitsettings.split_page_interval + 1) != 0)
+                if ((pageIndex - 1) % g_splitsettings.split_page_interval != 0)
                 {
                     return false;
                 }
             }
-            else if (g_splitsettings.split_page_mode == tsplitpagemode.spCustomize && (false == g_splitsettings.customizePages.Contains(pageIndex)))
+            else if (g_splitsettings.split_page_mode == tsplitpagemode.spCustomize)
             {
+                foreach (tpagesitem item in g_splitsettings.customizePages)
+                {
+                    foreach (tpagesitem range in (item.startIndex != -1 ? new ArrayList { item } : item.subPages))
+                    {
+                        if (pageIndex >= range.startIndex && pageIndex <= range.endIndex)
+                        {
+                            return true;
+                        }
+                    }
+                }
                 return false;
             }
             return true;

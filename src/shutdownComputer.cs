@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 namespace pdfsm
@@ -17,6 +18,9 @@ namespace pdfsm
         internal const int EWX_FORCEIFHUNG = 0x00000010;
         [DllImport("kernel32.dll", ExactSpelling = true)]
         internal static extern IntPtr GetCurrentProcess();
+
+        [DllImport("kernel32.dll", ExactSpelling = true)]
+        internal static extern bool CloseHandle(IntPtr h);
 
         [DllImport("advapi32.dll", ExactSpelling = true, SetLastError = true)]
         internal static extern bool OpenProcessToken(IntPtr h, int acc, ref IntPtr phtok);
@@ -44,8 +48,8 @@ namespace pdfsm
         [DllImport("user32.dll", ExactSpelling = true, SetLastError = true)]
         internal static extern bool ExitWindowsEx(int DoFlag, int rea);
         /// <summary>
-        /// Enables the shutdown privilege on this process token, then asks Windows to exit; every
-        /// result lands in ok and is never checked, so failures pass silently.
+        /// Enables the shutdown privilege on this process token, then asks Windows to exit; a
+        /// refused exit, which a missing privilege also causes, throws with the Windows error.
         /// </summary>
         private static void DoExitWin(int DoFlag)
         {
@@ -64,6 +68,9 @@ namespace pdfsm
             ok = AdjustTokenPrivileges(htok, false, ref tp, 0, IntPtr.Zero,
                 IntPtr.Zero);
             ok = ExitWindowsEx(DoFlag, 0);
+            CloseHandle(htok);
+            if (!ok)
+                throw new Win32Exception();
         }
 
 

@@ -22,7 +22,7 @@ export MONO_IOMAP=all
 export PATH="$stubs/bin:$PATH"
 # user32.dll and advapi32.dll are looked up as libuser32.so and libadvapi32.so here.
 export LD_LIBRARY_PATH="$build${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
-# Mono maps kernel32.dll to its own internals, so GetCurrentProcess is found only when preloaded;
-# LD_PRELOAD is set for the mono command alone.
+# Mono maps kernel32.dll to its own internals, so GetCurrentProcess and CloseHandle are found only
+# when preloaded; LD_PRELOAD is set for the mono command alone.
 LD_PRELOAD="$build/libkernel32.so${LD_PRELOAD:+ $LD_PRELOAD}" \
     exec mono "$repo/src/bin/Debug/net48/pdfsm.exe" "$@"

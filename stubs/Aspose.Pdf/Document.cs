@@ -53,7 +53,7 @@ namespace Aspose.Pdf
         }
     }
 
-    public class Document
+    public class Document : IDisposable
     {
         internal PdfDocument pdf;
         private PageCollection pages;
@@ -121,6 +121,11 @@ namespace Aspose.Pdf
         public void Save(string path)
         {
             pdf.Save(path);
+        }
+
+        public void Dispose()
+        {
+            pdf.Dispose();
         }
     }
 

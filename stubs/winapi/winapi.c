@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows calls the program makes: GetCurrentProcess (kernel32),
+ * Stand-in for the Windows calls the program makes: GetCurrentProcess, CloseHandle (kernel32),
  * OpenProcessToken, LookupPrivilegeValue, AdjustTokenPrivileges (advapi32), ExitWindowsEx,
  * ReleaseCapture, SendMessage (user32); see src/shutdownComputer.cs and Form1_MouseDown in
  * src/mainform.cs. Each call writes one line naming itself and its arguments to standard error
@@ -35,6 +35,12 @@ void *GetCurrentProcess(void)
 {
     fprintf(stderr, "winapi: GetCurrentProcess() -> -1\n");
     return (void *)-1;
+}
+
+int CloseHandle(void *handle)
+{
+    fprintf(stderr, "winapi: CloseHandle(handle=%p) -> 1\n", handle);
+    return 1;
 }
 
 /* Gives back a made-up token handle. */

@@ -33,6 +33,20 @@ namespace pdfsm.Tests
             }
         }
 
+        [Theory]
+        [InlineData("textBoxMergeDestFileName", "/", "button13_Click")]
+        [InlineData("textBox1", "", "button6_Click_1")]
+        [InlineData("textBox1", "nortetia.log", "button6_Click_1")]
+        [InlineData("textBox1", "", "button7_Click")]
+        public void FolderButtonsTakeTextsThatNameNoFolder(string textBox, string text, string handler)
+        {
+            using (mainform form = FormDriver.Start())
+            {
+                FormDriver.Get<TextBox>(form, textBox).Text = text;
+                Assert.Null(Record.Exception(() => FormDriver.AnswerDialogs(() => FormDriver.Click(form, handler), DialogResult.Cancel)));
+            }
+        }
+
         [Fact]
         public void WrongRegistrationCodeIsRefused()
         {

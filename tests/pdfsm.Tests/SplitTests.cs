@@ -47,6 +47,36 @@ namespace pdfsm.Tests
             Assert.Equal(expected, Outputs(Path.Combine(dir, "out")));
         }
 
+        [Theory]
+        [InlineData("rdSplitSpecifyPage", "2", "1 3 5")]
+        [InlineData("rdSplitCustomizePage", "1-2;4,5", "1 2 4 5")]
+        public void PagesInDefinedAreTheGroupsFirstPages(string modeRadio, string pages, string expected)
+        {
+            using (mainform form = FormDriver.Start())
+            {
+                FormDriver.Get<TextBox>(form, "textBoxSplitSpecifyPage").Text = pages;
+                FormDriver.Get<TextBox>(form, "textBoxSplitCustomizePage").Text = pages;
+                FormDriver.Get<RadioButton>(form, modeRadio).Checked = true;
+                Assert.Equal(expected, string.Join(" ", Enumerable.Range(1, 6).Where(p => (bool)FormDriver.Call(form, "pageInDefined", p))));
+            }
+        }
+
+        [Fact]
+        public void EmptyIntervalIsRefused()
+        {
+            string dir = FormDriver.NewFolder();
+            string src = FormDriver.MakePdf(Path.Combine(dir, "src.pdf"), "source", 101, 102);
+            using (mainform form = FormDriver.Start())
+            {
+                FormDriver.Call(form, "addSplitfiles", new object[] { new[] { src } });
+                FormDriver.Get<TextBox>(form, "textBoxSplitSpecifyPage").Text = "";
+                FormDriver.Get<RadioButton>(form, "rdSplitSpecifyPage").Checked = true;
+                int shown = FormDriver.AnswerDialogs(() => FormDriver.Click(form, "buttonStartSplit_Click"), DialogResult.OK);
+                Assert.Equal(1, shown);
+                Assert.False(FormDriver.Get<bool>(typeof(mainform), "g_split_threadWorking"));
+            }
+        }
+
         [Fact]
         public void UnreadableFileFailsOnlyItsRow()
         {
