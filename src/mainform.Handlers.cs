@@ -1,16 +1,8 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Windows.Forms.Layout;
 using System.IO;
 using System.Collections;
-
-using System.Diagnostics;
-
 using Aspose.Pdf;
-
-using ListViewEmbeddedControls;
 
 namespace pdfsm
 {

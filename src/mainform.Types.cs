@@ -1,12 +1,5 @@
-using System.ComponentModel;
 using System.Collections;
 using System.Windows.Forms;
-
-
-using System.Management;
-using Aspose.Pdf.Text;
-using Aspose.Pdf;
-using pdfsm;
 
 namespace pdfsm
 {
