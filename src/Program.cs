@@ -31,11 +31,11 @@ namespace pdfsm
         /// </summary>
         public static bool IsAlreadyRunning(string name, out System.Threading.Mutex lck)
         {
-            bool tmp = false;
+            bool createdNew;
 
             try
             {
-                lck = new System.Threading.Mutex(true, name, out tmp);
+                lck = new System.Threading.Mutex(true, name, out createdNew);
             }
             catch (System.UnauthorizedAccessException)
             {
@@ -43,13 +43,13 @@ namespace pdfsm
                 return true;
             }
 
-            if (!tmp)
+            if (!createdNew)
             {
                 lck.Close();
                 lck = null;
             }
 
-            return !tmp;
+            return !createdNew;
         }
 
         /// <summary>

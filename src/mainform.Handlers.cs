@@ -453,12 +453,11 @@ namespace pdfsm
             {
                 foreach (ListViewItem selitem in listView.SelectedItems)
                 {
-                    ListViewItem lvi = selitem;
                     // The index is read before the row is removed. It is the source position for
                     // both collections.
                     int insertIndex = selitem.Index;
                     listView.Items.RemoveAt(insertIndex);
-                    listView.Items.Insert(insertIndex - 1, lvi);
+                    listView.Items.Insert(insertIndex - 1, selitem);
 
                     ArrayItemType o = (ArrayItemType)datalist[insertIndex];
                     datalist.RemoveAt(insertIndex);
@@ -491,10 +490,9 @@ namespace pdfsm
                 for (int i = listView.SelectedItems.Count - 1; i >= 0; i--)
                 {
                     ListViewItem selitem = listView.SelectedItems[i];
-                    ListViewItem lvi = selitem;
                     int insertIndex = selitem.Index;
                     listView.Items.RemoveAt(insertIndex);
-                    listView.Items.Insert(insertIndex + 1, lvi);
+                    listView.Items.Insert(insertIndex + 1, selitem);
 
                     ArrayItemType o = (ArrayItemType)datalist[insertIndex];
                     datalist.RemoveAt(insertIndex);

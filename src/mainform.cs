@@ -19,8 +19,8 @@ namespace pdfsm
         private static extern int ReleaseCapture();
         private const int WM_NCLBUTTONDOWN = 0xA1;
         private const int HTCAPTION = 2;
-        public static mainform.tsplitsettings g_splitsettings;
-        public static mainform.tmergeSettings g_mergeSettings;
+        public static tsplitsettings g_splitsettings;
+        public static tmergeSettings g_mergeSettings;
         private static string g_split_thread_error_text;
         private static string g_merge_thread_error_text;
         private ToolTip toolTip1;
@@ -202,8 +202,7 @@ namespace pdfsm
             g_splitsettings.customizePages = new ArrayList();
             g_mergeSettings.customizePages = new ArrayList();
 
-            bool splitKeepOriginalInfo = true;
-            g_splitsettings.keepOriginalInfo = splitKeepOriginalInfo;
+            g_splitsettings.keepOriginalInfo = true;
 
             this.checkBoxLogSwitch.Checked = appSettings.g_appSettings.logEnable;
             this.textBox1.Text = appSettings.g_appSettings.logfilename;
@@ -257,22 +256,22 @@ namespace pdfsm
             CSoftReg softreg = new CSoftReg();
             string machine_id = softreg.GetNetworkAdpaterID() + "|" + softreg.getCpu();
             string setup_name = setupNameGet();
-            WebClient WebClient = new WebClient();
-            System.Collections.Specialized.NameValueCollection PostVars = new System.Collections.Specialized.NameValueCollection();
-            PostVars.Add("Softname", Program.program_title_name);
-            PostVars.Add("Version", Application.ProductVersion);
-            PostVars.Add("SetupName", setup_name);
-            PostVars.Add("MachineID", machine_id);
-            PostVars.Add("Action", "start");
+            WebClient webClient = new WebClient();
+            System.Collections.Specialized.NameValueCollection postVars = new System.Collections.Specialized.NameValueCollection();
+            postVars.Add("Softname", Program.program_title_name);
+            postVars.Add("Version", Application.ProductVersion);
+            postVars.Add("SetupName", setup_name);
+            postVars.Add("MachineID", machine_id);
+            postVars.Add("Action", "start");
             try
             {
-                WebClient.UploadValues("http://stats.example/tj/ver1/", "POST", PostVars);
+                webClient.UploadValues("http://stats.example/tj/ver1/", "POST", postVars);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex2);
+                Console.WriteLine(ex);
             }
-            WebClient.Dispose();
+            webClient.Dispose();
 
             Logger.info("statisticsPost(),finished.");
         }
@@ -597,7 +596,7 @@ namespace pdfsm
                     Logger.info(String.Format("读取文件失败！文件名:\"{0}\"", System.IO.Path.GetFileName(titem.filename)));
 
                     titem.error_text = "读取源文件失败";
-                    titem.result = pdfsm.mainform.taskResult.trFailed;
+                    titem.result = taskResult.trFailed;
 
                     // notify one file convert finished
                     this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntFinished, i);
@@ -629,7 +628,7 @@ namespace pdfsm
                 catch (System.Exception ex)
                 {
                     g_split_thread_error_text = ex.ToString();
-                    titem.result = pdfsm.mainform.taskResult.trFailed;
+                    titem.result = taskResult.trFailed;
                 }
 
                 if (dirExist)
@@ -825,13 +824,13 @@ namespace pdfsm
 
                         // A user abort or a cancelled overwrite that cut the page loop short fails
                         // the file.
-                        titem.result = g_split_threadAbortReq ? pdfsm.mainform.taskResult.trFailed : pdfsm.mainform.taskResult.trSuccess;
+                        titem.result = g_split_threadAbortReq ? taskResult.trFailed : taskResult.trSuccess;
                         Logger.info("分割文件：" + System.IO.Path.GetFileName(titem.filename) + "，完成。");
                     }
                     catch (System.Exception ex)
                     {
                         g_split_thread_error_text = ex.ToString();
-                        titem.result = pdfsm.mainform.taskResult.trFailed;
+                        titem.result = taskResult.trFailed;
                     }
                 }
                 pdfDocument.Dispose();
@@ -856,7 +855,6 @@ namespace pdfsm
                 this.BeginInvoke(new tworksThreadEventDelegate(splitThreadEvent), tthreadnotifytype.tntAllFinished, 0);
             }
             Logger.info("splitThreadCallback end.");
-            return;
         }
         private void startSplitThread()
         {
@@ -901,7 +899,7 @@ namespace pdfsm
                 {
                     Logger.info(String.Format("读取文件失败！文件名:\"{0}\"", System.IO.Path.GetFileName(titem.filename)));
                     titem.error_text = "读取源文件失败";
-                    titem.result = pdfsm.mainform.taskResult.trFailed;
+                    titem.result = taskResult.trFailed;
                 }
 
                 if (pdfDocument != null)
@@ -941,12 +939,12 @@ namespace pdfsm
                                 }
                             }
                         }
-                        titem.result = g_merge_threadAbortReq ? pdfsm.mainform.taskResult.trFailed : pdfsm.mainform.taskResult.trSuccess;
+                        titem.result = g_merge_threadAbortReq ? taskResult.trFailed : taskResult.trSuccess;
                     }
                     catch (System.Exception ex)
                     {
                         g_merge_thread_error_text = ex.ToString();
-                        titem.result = pdfsm.mainform.taskResult.trFailed;
+                        titem.result = taskResult.trFailed;
                     }
                 }
                 this.BeginInvoke(new tworksThreadEventDelegate(mergeThreadEvent), tthreadnotifytype.tntFinished, i);
