@@ -727,7 +727,7 @@ namespace pdfsm
             //情况1：customizePages.count==0
             if(g_last_parse_customizepage_result)
             { 
-                bool g_invalidpage = false;
+                bool invalidPage = false;
                 // A lone comma group with no pages, such as ",", counts as no pages. The same
                 // group next to valid groups is kept.
                 if (customizePages.Count == 1)
@@ -737,11 +737,11 @@ namespace pdfsm
                         (item.endIndex == -1))
                     {
                         if (item.subPages == null || item.subPages.Count == 0)
-                            g_invalidpage = true;
+                            invalidPage = true;
                     }
                 }
                 // Zero groups, for example from "" or ";", also fail.
-                if (customizePages.Count == 0 | g_invalidpage)
+                if (customizePages.Count == 0 | invalidPage)
                 {
                     g_last_parse_customizepage_result = false;
                 }

@@ -637,70 +637,69 @@ namespace pdfsm
                     {
                         Logger.info("开始分割文件：" + System.IO.Path.GetFileName(titem.filename));
 
-                        ArrayList tmpoutpupages = new ArrayList();
+                        ArrayList outputPages = new ArrayList();
                         int pagesCount = pdfDocument.Pages.Count;
-                        int starpageindex = 0;
-                        int group_page_count = 0;
+                        int start_page_index = 0;
+                        int written_page_count = 0;
 
-                        tsplitpagemode pageModel = g_splitsettings.split_page_mode;
-                        if (pageModel == tsplitpagemode.spCustomize)
+                        tsplitpagemode pageMode = g_splitsettings.split_page_mode;
+                        if (pageMode == tsplitpagemode.spCustomize)
                         {
                             // Custom mode uses the shared list parsed from the page string
                             // directly, so the same ArrayList instance is read for every source
                             // file in the task.
-                            tmpoutpupages = g_splitsettings.customizePages;
+                            outputPages = g_splitsettings.customizePages;
                         }
                         else
                         {
                             // Even mode starts at zero-based index 1, so with a step of 2 it takes
                             // pages 2, 4, 6 and so on; odd mode starts at 0 and takes 1, 3, 5.
-                            if (pageModel == tsplitpagemode.spEvenPage)
+                            if (pageMode == tsplitpagemode.spEvenPage)
                             {
-                                starpageindex = 1;
+                                start_page_index = 1;
                             }
 
                             // skip_pages is how far the zero-based start index moves per group and
-                            // groupip is how many pages each group holds. Single-page mode keeps
+                            // group_size is how many pages each group holds. Single-page mode keeps
                             // both at 1, so every page becomes its own file; odd and even modes
                             // step by 2 with one page per group.
                             int skip_pages = 1;
-                            int groupip = 1;
-                            if (pageModel == tsplitpagemode.spSpecifyInterval)
+                            int group_size = 1;
+                            if (pageMode == tsplitpagemode.spSpecifyInterval)
                             {
                                 skip_pages = g_splitsettings.split_page_interval;
-                                groupip = g_splitsettings.split_page_interval;
+                                group_size = g_splitsettings.split_page_interval;
                             }
-                            else if (pageModel == tsplitpagemode.spEvenPage)
+                            else if (pageMode == tsplitpagemode.spEvenPage)
                             {
                                 skip_pages = 2;
-                                groupip = 1;
+                                group_size = 1;
                             }
-                            else if (pageModel == tsplitpagemode.spOddPage)
+                            else if (pageMode == tsplitpagemode.spOddPage)
                             {
                                 skip_pages = 2;
-                                groupip = 1;
+                                group_size = 1;
                             }
 
-                            while (starpageindex < pagesCount)
+                            while (start_page_index < pagesCount)
                             {
                                 // The output range for a group starting at zero-based index
-                                // starpageindex is one-based pages starpageindex+1 through
-                                // starpageindex+groupip, clamped to the page count. With 10 pages
-                                // and an interval of 3 the groups are 1-3, 4-6, 7-9 and 10-10.
-                                int end_page_no = starpageindex + 1 + groupip - 1;
+                                // start_page_index is one-based pages start_page_index+1 through
+                                // start_page_index+group_size, clamped to the page count. With 10
+                                // pages and an interval of 3 the groups are 1-3, 4-6, 7-9 and 10-10.
+                                int end_page_no = start_page_index + group_size;
                                 if (end_page_no > pagesCount)
                                 {
                                     end_page_no = pagesCount;
                                 }
-                                tmpoutpupages.Add(new tpagesitem() { startIndex = starpageindex + 1, endIndex = end_page_no, subPages = null });
-                                starpageindex += skip_pages;
+                                outputPages.Add(new tpagesitem() { startIndex = start_page_index + 1, endIndex = end_page_no, subPages = null });
+                                start_page_index += skip_pages;
                             }
                         }
 
-                        int totalConvertedPages = calculatePagesCount(tmpoutpupages);
-                        group_page_count = 0;
+                        int totalConvertedPages = calculatePagesCount(outputPages);
                         int write_file_count = 0;
-                        foreach (tpagesitem item in tmpoutpupages)
+                        foreach (tpagesitem item in outputPages)
                         {
                             Document newDocument = new Document();
                             DocumentInfo di = new DocumentInfo(newDocument);
@@ -749,7 +748,7 @@ namespace pdfsm
                                     {
                                         addNewMergePage(pdfDocument, newDocument, j);
                                         Logger.info("分割：第{0}页", j);
-                                        group_page_count++;
+                                        written_page_count++;
                                     }
                                 }
                             }
@@ -763,7 +762,7 @@ namespace pdfsm
                                         {
                                             addNewMergePage(pdfDocument, newDocument, j);
                                             Logger.info("分割：第{0}页", j);
-                                            group_page_count++;
+                                            written_page_count++;
                                         }
                                     }
                                 }
@@ -782,7 +781,7 @@ namespace pdfsm
                                 // _1, _2, _3; other modes number by output file instead.
                                 if (g_splitsettings.split_page_mode == tsplitpagemode.spCustomize || g_splitsettings.split_page_mode == tsplitpagemode.spEvenPage || g_splitsettings.split_page_mode == tsplitpagemode.spOddPage)
                                 {
-                                    outfilename += group_page_count + ".pdf";
+                                    outfilename += written_page_count + ".pdf";
                                 }
                                 else
                                 {
@@ -806,7 +805,7 @@ namespace pdfsm
                             {
                                 // Progress is pages written so far against the planned total, in
                                 // integer percent; with 7 of 10 pages written it reports 70.
-                                titem.percent = group_page_count * 100 / totalConvertedPages;
+                                titem.percent = written_page_count * 100 / totalConvertedPages;
                             }
                             else
                             {
@@ -1149,12 +1148,12 @@ namespace pdfsm
                 // flag so that the outer file loop stops as well as its page loop.
                 if (appSettings.g_appSettings.overrideMode == appSettings.toverrideMode.omConfirm)
                 {
-                    System.Windows.Forms.DialogResult lret = MessageBox.Show(String.Format("同名文件已经存在，覆盖吗？\n文件名:\"{0}\"\n\n选择\"是\": 覆盖同名文件\n选择\"否\": 自动命名\n选择\"取消\": 取消本次转换。", System.IO.Path.GetFileName(outfilename)), this.Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                    if (lret == DialogResult.No)
+                    System.Windows.Forms.DialogResult answer = MessageBox.Show(String.Format("同名文件已经存在，覆盖吗？\n文件名:\"{0}\"\n\n选择\"是\": 覆盖同名文件\n选择\"否\": 自动命名\n选择\"取消\": 取消本次转换。", System.IO.Path.GetFileName(outfilename)), this.Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                    if (answer == DialogResult.No)
                     {
                         outfilename = newfilename;
                     }
-                    else if (lret == DialogResult.Cancel)
+                    else if (answer == DialogResult.Cancel)
                     {
                         return null;
                     }
@@ -1170,10 +1169,10 @@ namespace pdfsm
         /// Sums the page span of every item, expanding items marked with startIndex -1 through
         /// their subPages. A range of 3-5 counts 3 pages.
         /// </summary>
-        private static int calculatePagesCount(ArrayList tmpoutpupages)
+        private static int calculatePagesCount(ArrayList pages)
         {
             int totalConvertedPages = 0;
-            foreach (tpagesitem item in tmpoutpupages)
+            foreach (tpagesitem item in pages)
             {
                 if (item.startIndex != -1)
                 {
